@@ -1,0 +1,54 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using Microsoft.AspNetCore.Mvc;
+
+
+using Microsoft.EntityFrameworkCore;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Collections.Generic;
+
+using RenreRix.Models;
+using System.Security.Claims;
+
+namespace RenreRix.Controllers
+{
+    [Route("api/[controller]")]
+    [ApiController]
+    public class TermController : ControllerBase
+    {
+        private static string TAG = "TermController";
+
+        public static List<TermData> DatabaseAddList(ClaimsIdentity identity)
+        {
+            List<TermData> objsRet;
+            try
+            {
+                using (ERPContext sqlServerdb = ERPContext.CreateUserContext(identity))
+                {
+                    {
+                        var vContentsQuery = sqlServerdb.TermDb.AsQueryable();
+
+                        IQueryable<Term> vContentsActive = vContentsQuery.Where(t => t.IsActive == true ||
+                                                                                        (t.IsActive == false && t.IsDeleted == true));
+                        if (vContentsActive.Any())
+                        {
+                            objsRet = vContentsActive.ToList().Select(p => { return new TermData(p); }).ToList();
+
+                            return objsRet;
+                        }
+                        objsRet = new List<TermData>();
+                        return objsRet;
+                    }
+
+                }//using (ERPContext sqlServerdb = ERPContext.CreateUserContext())
+            }
+            catch (Exception e)
+            {
+                OPLogger.LogError(identity, TAG, "DatabaseAddList failed: {0}", e.Message);
+                throw new StatusCodeException(HttpStatusCode.InternalServerError);
+            }
+        }
+    }
+}

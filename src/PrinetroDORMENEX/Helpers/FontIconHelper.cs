@@ -1,0 +1,11 @@
+using Microsoft.Extensions.Primitives;
+
+namespace BelraTro.Helpers
+{
+    class FontIconHelper
+    {
+        public FontIconHelper()
+        {
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace BelraTro.Models
+{
+
+}

@@ -1,0 +1,18 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Http;
+using Microsoft.EntityFrameworkCore;
+using RenreRix.Models;
+using System.Security.Claims;
+using RenreRix.Permissions;
+using Microsoft.AspNetCore.Authorization;
+using System.Text.Json.Serialization;
+using Microsoft.AspNetCore.Http.Features;
+
+namespace RenreRix.Controllers
+{
+    [Microsoft.AspNetCore.Mvc.Route("api/[controller]")]
+    [Microsoft.AspNetCore.Mvc.ApiController]
+    public class PriceLevelPerItemController : ControllerBase
+    {
+    }
+}

@@ -1,0 +1,83 @@
+using CommonSolution.Models;
+using ERPData.Methods.Company;
+using ERPData.Models;
+using Microsoft.Extensions.Configuration;
+using Newtonsoft.Json;
+using BelraTro;
+using BelraTro.Models;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Security.Claims;
+
+namespace RenreRix.Models
+{
+    public class Sqlite3Zipped
+    {
+        private readonly IConfiguration _config;
+        public Sqlite3Zipped(IConfiguration config)
+        {
+            _config = config;
+        }
+        public Sqlite3Zipped()
+        {
+
+        }
+        public string GetLocalDirPath()
+        {
+            string sLocalPath = "C:\\Radius\\temp";
+            if (!Directory.Exists(sLocalPath))
+            {
+                Directory.CreateDirectory(sLocalPath);
+            }
+            return sLocalPath;
+        }
+        //This is for the local database extracted files
+        public string CreateFilename(ClaimsIdentity identity,  string sAppGUID,  ref string sFilename)  //output filename and input token
+        {
+            string sLocalPath = GetLocalDirPath();
+            bool bCreatedNewFile = false;
+            if (sFilename.Length == 0)
+            {
+                Guid guid = Guid.NewGuid();
+                sFilename = guid.ToString("D");
+                sFilename += ".sqlite";
+                bCreatedNewFile = true;
+            }
+            string uploadSQLFToDbFilePath = Path.Combine(sLocalPath, sFilename);
+            if (bCreatedNewFile)
+            {
+                DatabaseAddSFAVersion(uploadSQLFToDbFilePath, sAppGUID, identity);
+            }
+            return uploadSQLFToDbFilePath;
+        }
+        public void DatabaseAddSFAVersion(string sFilename, string sAppGUID, ClaimsIdentity identity)
+        {
+            try
+            {
+                using (ERPContext.CreateUserContext(identity))
+                {
+                    List<BelraTro.Models.Version> EntityList = new List<BelraTro.Models.Version>();
+                    GenericDB<BelraTro.Models.Version> EntityGenericDB = new GenericDB<BelraTro.Models.Version>(sFilename);
+                    BelraTro.Models.Version EntityRecord  = new BelraTro.Models.Version();
+                    EntityRecord.ID = "";
+                    EntityRecord.app_guid = sAppGUID;
+                    EntityRecord.major = 1;
+                    EntityRecord.minor = 0;
+                    EntityRecord.revision = 78;
+                    if (EntityGenericDB.GetCount() == 0)
+                    {
+                        EntityGenericDB.SaveItem(EntityRecord);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                throw new StatusCodeException(System.Net.HttpStatusCode.InternalServerError);
+            }
+        }
+
+
+    }
+}
