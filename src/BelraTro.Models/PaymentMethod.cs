@@ -129,7 +129,7 @@ namespace BelraTro.Models
         public static List<PaymentMethod> CheckNoDuplicates(List<PaymentMethod> typesList, ref List<PaymentMethod> typesListInsert)
         {
             List<PaymentMethod> ret = new List<PaymentMethod>();
-            List<PaymentMethod> paymentMethods = (List<PaymentMethod>)MainDefinitions.ReceivePaymentDB.GetItems();
+            List<PaymentMethod> paymentMethods = (List<PaymentMethod>)MainDefinitions.PaymentMethodDB.GetItems();
 
             if (typesListInsert == null) return new List<PaymentMethod>();
 

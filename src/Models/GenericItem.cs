@@ -18,7 +18,7 @@ namespace BelraTro.Models
             m_sPrimaryKeyFieldType = "string";
         }
 
-        [PrimaryKey]
+        [SQLite.PrimaryKey]
         public string ID { get; set; }
 
         public virtual void SetStringValue(string sName, string sValue)

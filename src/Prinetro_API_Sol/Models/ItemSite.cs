@@ -1,5 +1,4 @@
 using System;
-using BelraTro.Data;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.EntityFrameworkCore;

@@ -1,4 +1,3 @@
-using BelraTro.Data;
 using Microsoft.AspNetCore.Mvc;
 using BelraTro.Helpers;
 

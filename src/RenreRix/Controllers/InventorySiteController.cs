@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Http;
 using System.Security.Claims;
 using System.Net;
-using RenreRix.Permissions;
 using Microsoft.AspNetCore.Authorization;
 using System.Collections.Generic;
 namespace RenreRix.Controllers

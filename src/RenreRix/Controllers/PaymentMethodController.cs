@@ -4,7 +4,6 @@ using Microsoft.EntityFrameworkCore;
 using RenreRix.Models;
 using System.Security.Claims;
 using System.Net;
-using RenreRix.Permissions;
 using Microsoft.AspNetCore.Authorization;
 using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Http.Features;

@@ -1,6 +1,3 @@
-using CommonSolution.Models;
-using ERPData.Methods.Company;
-using ERPData.Models;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using BelraTro;

@@ -1,4 +1,3 @@
-using FenmeRa.InheritedClasses;
 
 namespace BelraTro.Models
 {

@@ -1,0 +1,90 @@
+using Newtonsoft.Json;
+using BelraTro.Models;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace BelraTro
+{
+        public class GenericDB<T> : GenericDBbase<T> where T : GenericItem, new()
+        {
+                public GenericDB()
+                {
+
+                }
+
+                public GenericDB(string sFilename) : base(sFilename)
+                {
+
+                }
+
+                public int SaveItem(T item)
+                {
+                        lock (GetLocker())
+                        {
+                                if (database == null)
+                                {
+                                        createDatabaseRaw();
+                                }
+
+                                if (database != null)
+                                {
+                                        int newId = database.Insert(item);
+
+                                        internalClose();
+
+                                        return newId;
+                                }
+                        }
+
+                        return 0;
+                }
+
+                // one row per ID, the last one wins
+                public List<T> GetPrimaryKeyUnique(List<T> items)
+                {
+                        return items.GroupBy(i => i.ID).Select(g => g.Last()).ToList();
+                }
+
+                public void SaveManyItems(List<T> items, bool bUpdate)
+                {
+                        if (items.Count == 0)
+                                return;
+
+                        if (bUpdate)
+                        {
+                                UpdateManyItems(items);
+                                return;
+                        }
+
+                        lock (GetLocker())
+                        {
+                                if (database == null)
+                                {
+                                        createDatabaseRaw();
+                                }
+
+                                if (database != null)
+                                {
+                                        database.CreateTable<T>();
+                                        database.InsertAll(items);
+
+                                        internalClose();
+                                }
+                        }
+                }
+
+                public static void SaveToFilenameDB(object itemList, string sFilename)
+                {
+                        string sJSON = JsonConvert.SerializeObject(itemList);
+                        List<T> items = JsonConvert.DeserializeObject<List<T>>(sJSON);
+
+                        GenericDB<T> db = new GenericDB<T>(sFilename);
+
+                        List<T> RealItems = db.GetPrimaryKeyUnique(items);
+
+                        db.ConvertManyDates(RealItems);
+
+                        db.SaveManyItems(RealItems, false);
+                }
+        }
+}

@@ -1,0 +1,6 @@
+namespace RenreRix.Models
+{
+    public class Invoice : TrackedMasterEntity
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace RenreRix.Models
+{
+    public class User
+    {
+        public string LoginUserName { get; set; }
+        public Guid? ClientId { get; set; }
+    }
+}

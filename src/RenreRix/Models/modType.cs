@@ -1,0 +1,7 @@
+namespace RenreRix.Models
+{
+    public enum modType
+    {
+        api = (int)ERPContext.UpdateSource.WebAPI
+    }
+}
