@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Installs PostgreSQL from Debian's packages when it is missing, starts it on localhost:5432,
 # gives user postgres the password that ERPContext.CreateUserContext uses, and loads the schema
-# into the ERP database (Demodb) and the Identity store (RadiusIdentity).
+# into the ERP database (Demodb) and the Identity store (RadiusIdentity); then loads each SQL file
+# named on the command line into the Identity store.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -21,4 +22,7 @@ for db in Demodb:ERP RadiusIdentity:Identity; do
     name=${db%%:*}
     sql -tAc "SELECT 1 FROM pg_database WHERE datname = '$name'" | grep -q 1 || sql -c "CREATE DATABASE \"$name\""
     sql -d "$name" < "src/Schema/${db##*:}.sql"
+done
+for file in "$@"; do
+    sql -d RadiusIdentity < "$file"
 done
