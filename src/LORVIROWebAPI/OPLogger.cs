@@ -120,6 +120,8 @@ namespace RenreRix
                                 log.EventCode = item.sLogTag;
                                 log.EventTime = item.sTimeComponent;
                                 log.Notes = item.sMessage;
+
+                                db.Add(log);
                             }
                             _logList.Clear();
 

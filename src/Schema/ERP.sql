@@ -128,6 +128,26 @@ CREATE TABLE IF NOT EXISTS "Items" (
 );
 
 
+CREATE TABLE IF NOT EXISTS "OrderProcessingLogs" (
+    "ID" uuid NOT NULL,
+    "Status" integer,
+    "EventCode" text,
+    "EventTime" text,
+    "Notes" text,
+    "IsDeleted" integer,
+    "IsActive" boolean,
+    "TimeCreated" timestamp with time zone,
+    "CreatedSource" text,
+    "CreatedAgent" integer,
+    "TimeModified" timestamp with time zone,
+    "ModifiedSource" text,
+    "ModifiedAgent" integer,
+    "Identifier" text,
+    "Name" text,
+    CONSTRAINT "PK_OrderProcessingLogs" PRIMARY KEY ("ID")
+);
+
+
 CREATE TABLE IF NOT EXISTS "PaymentMethods" (
     "ID" uuid NOT NULL,
     "PaymentMethodType" text,

@@ -1,5 +1,7 @@
 using System.Net;
+using System.Net.Http.Json;
 using Microsoft.AspNetCore.Mvc.Testing;
+using RenreRix.Models;
 using Xunit;
 
 namespace RenreRix.Tests
@@ -19,6 +21,18 @@ namespace RenreRix.Tests
             var response = await _factory.CreateClient().GetAsync("api/InventorySite");
 
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+        }
+
+        [Fact]
+        public async Task GetReturnsTheSitesInDemodb()
+        {
+            string tag = Guid.NewGuid().ToString("N");
+            Demodb.InsertFlagged("InventorySites", tag);
+            var client = await SignIn.ClientAsync(_factory);
+
+            var sites = await client.GetFromJsonAsync<List<InventorySiteData>>("api/InventorySite");
+
+            Assert.Equal(4, sites.Count(s => s.Identifier == tag));
         }
     }
 }

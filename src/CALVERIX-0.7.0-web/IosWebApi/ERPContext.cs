@@ -25,6 +25,7 @@ namespace RenreRix
             builder.Entity<CustomerShippingAddress>().ToTable("CustomerShippingAddresses");
             builder.Entity<UnitOfMeasureDefaultUnit>().ToTable("UnitOfMeasureDefaultUnits");
             builder.Entity<UnitOfMeasureRelatedUnit>().ToTable("UnitOfMeasureRelatedUnits");
+            builder.Entity<OrderProcessingLog>().ToTable("OrderProcessingLogs");
         }
 
         

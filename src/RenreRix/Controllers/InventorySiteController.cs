@@ -32,6 +32,7 @@ namespace RenreRix.Controllers
 
                         var inventorysitedb = db.InventorySiteDb.AsQueryable();
                         var data = inventorysitedb.ToList();
+                        return data.Select(p => new InventorySiteData(p)).ToList();
                     }
                 }
 

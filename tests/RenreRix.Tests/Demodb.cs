@@ -1,0 +1,39 @@
+using System.Security.Claims;
+using Npgsql;
+
+namespace RenreRix.Tests
+{
+    // The ERP database that ERPContext.CreateUserContext connects to, and an identity shaped like the login token's.
+    public static class Demodb
+    {
+        private const string Connection = "Host=localhost;User Id=postgres;Password=<password>;Database=Demodb;Port=5432";
+
+        public static object Scalar(string sql)
+        {
+            using var connection = new NpgsqlConnection(Connection);
+            connection.Open();
+            using var command = new NpgsqlCommand(sql, connection);
+            return command.ExecuteScalar();
+        }
+
+        // four rows tagged by Identifier: active, active deleted, inactive deleted, inactive
+        public static void InsertFlagged(string table, string tag)
+        {
+            Scalar($@"INSERT INTO ""{table}"" (""ID"", ""Identifier"", ""Name"", ""IsActive"", ""IsDeleted"") VALUES
+                (gen_random_uuid(), '{tag}', 'active', true, false), (gen_random_uuid(), '{tag}', 'active deleted', true, true),
+                (gen_random_uuid(), '{tag}', 'inactive deleted', false, true), (gen_random_uuid(), '{tag}', 'inactive', false, false)");
+        }
+
+        public static ClaimsIdentity Identity()
+        {
+            return new ClaimsIdentity(new[]
+            {
+                new Claim(ClaimTypes.Name, SignIn.UserName),
+                new Claim(ClaimTypes.NameIdentifier, Guid.NewGuid().ToString()),
+                new Claim("ClientId", Guid.NewGuid().ToString()),
+                new Claim("DbConn", Connection),
+                new Claim("AppType", "SFA")
+            }, "Bearer");
+        }
+    }
+}
