@@ -45,11 +45,9 @@ namespace BelraTro
                         return items.GroupBy(i => i.ID).Select(g => g.Last()).ToList();
                 }
 
+                // the table is made first, so that it stands in the file even without rows
                 public void SaveManyItems(List<T> items, bool bUpdate)
                 {
-                        if (items.Count == 0)
-                                return;
-
                         if (bUpdate)
                         {
                                 UpdateManyItems(items);
