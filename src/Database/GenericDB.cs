@@ -46,14 +46,8 @@ namespace BelraTro
                 }
 
                 // the table is made first, so that it stands in the file even without rows
-                public void SaveManyItems(List<T> items, bool bUpdate)
+                public void SaveManyItems(List<T> items)
                 {
-                        if (bUpdate)
-                        {
-                                UpdateManyItems(items);
-                                return;
-                        }
-
                         lock (GetLocker())
                         {
                                 if (database == null)
@@ -82,7 +76,7 @@ namespace BelraTro
 
                         db.ConvertManyDates(RealItems);
 
-                        db.SaveManyItems(RealItems, false);
+                        db.SaveManyItems(RealItems);
                 }
         }
 }
