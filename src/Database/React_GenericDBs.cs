@@ -203,37 +203,46 @@ namespace BelraTro
                                 {
                                         database.BeginTransaction();
 
-                                        for (q = 0; q < count; q++)
+                                        try
                                         {
-                                                List<object> values = new List<object>();
-
-                                                if (q % commitCount == 0 && q > 0)
+                                                for (q = 0; q < count; q++)
                                                 {
-                                                        database.Commit();
-                                                        database.BeginTransaction();
-                                                }
+                                                        List<object> values = new List<object>();
 
-
-                                                fieldCount = items[q].m_vsFields.Count;
-                                                for (i = 0; i < fieldCount; i++)
-                                                {
-                                                        if (items[q].m_vsFields[i].sFieldName.CompareTo(primaryKey) == 0)
+                                                        if (q % commitCount == 0 && q > 0)
                                                         {
-                                                                nPrimaryKeyPosition = i;
+                                                                database.Commit();
+                                                                database.BeginTransaction();
                                                         }
-                                                        else
+
+
+                                                        fieldCount = items[q].m_vsFields.Count;
+                                                        for (i = 0; i < fieldCount; i++)
                                                         {
-                                                                values.Add(getItemFieldValue(i, items[q]));
+                                                                if (items[q].m_vsFields[i].sFieldName.CompareTo(primaryKey) == 0)
+                                                                {
+                                                                        nPrimaryKeyPosition = i;
+                                                                }
+                                                                else
+                                                                {
+                                                                        values.Add(getItemFieldValue(i, items[q]));
+                                                                }
                                                         }
-                                                }
 
-                                                if (nPrimaryKeyPosition != -1)
-                                                {
-                                                        values.Add(getItemFieldValue(nPrimaryKeyPosition, items[q]));
-                                                }
+                                                        if (nPrimaryKeyPosition != -1)
+                                                        {
+                                                                values.Add(getItemFieldValue(nPrimaryKeyPosition, items[q]));
+                                                        }
 
-                                                var command = database.CreateCommand(updateCommand, values.ToArray());
-                                                command.ExecuteNonQuery();
+                                                        var command = database.CreateCommand(updateCommand, values.ToArray());
+                                                        command.ExecuteNonQuery();
+                                                }
+                                        }
+                                        catch (Exception)
+                                        {
+                                                database.Rollback();
+                                                internalClose();
+                                                throw;
                                         }
 
 
@@ -318,25 +327,34 @@ namespace BelraTro
 
                                         database.BeginTransaction();
 
-                                        for (i = 0; i < count; i++)
+                                        try
                                         {
-                                                List<object> values = new List<object>();
-
-                                                if (i % commitCount == 0 && i > 0)
+                                                for (i = 0; i < count; i++)
                                                 {
-                                                        database.Commit();
-                                                        database.BeginTransaction();
+                                                        List<object> values = new List<object>();
+
+                                                        if (i % commitCount == 0 && i > 0)
+                                                        {
+                                                                database.Commit();
+                                                                database.BeginTransaction();
+                                                        }
+
+
+                                                        realFieldCount = items[i].m_vsFields.Count;
+                                                        for (fieldCount = 0; fieldCount < realFieldCount; fieldCount++)
+                                                        {
+                                                                values.Add(getItemFieldValue(fieldCount, items[i]));
+                                                        }
+
+                                                        var command = database.CreateCommand(insertCommand, values.ToArray());
+                                                        command.ExecuteNonQuery();
                                                 }
-
-
-                                                realFieldCount = items[i].m_vsFields.Count;
-                                                for (fieldCount = 0; fieldCount < realFieldCount; fieldCount++)
-                                                {
-                                                        values.Add(getItemFieldValue(fieldCount, items[i]));
-                                                }
-
-                                                var command = database.CreateCommand(insertCommand, values.ToArray());
-                                                command.ExecuteNonQuery();
+                                        }
+                                        catch (Exception)
+                                        {
+                                                database.Rollback();
+                                                internalClose();
+                                                throw;
                                         }
 
 

@@ -71,7 +71,7 @@ namespace BelraTro
       DeliveryAcknowledgementLinkDB.CreateIfNotExist();
       UnitOfMeasureDB.CreateIfNotExist();
       UnitOfMeasureDefaultUnitDB.CreateIfNotExist();
-      UnitOfMeasureDefaultUnitDB.CreateIfNotExist();
+      UnitOfMeasureRelatedUnitDB.CreateIfNotExist();
       PriceLevelPerItemDB.CreateIfNotExist();
       PriceLevelDB.CreateIfNotExist();
       ItemDB.CreateIfNotExist();

@@ -88,7 +88,10 @@ namespace RenreRix
 
         private static void BacklogCheck(OPLoggerItem opFormatted, ERPContext db)
         {
-            _logList.Add(opFormatted);
+            lock (_logList)
+            {
+                _logList.Add(opFormatted);
+            }
 
             if (Interlocked.CompareExchange(ref _lockFlag, 1, 0) == 0)
             {
@@ -98,7 +101,12 @@ namespace RenreRix
                     {
                         try
                         {
-                            foreach (OPLoggerItem item in _logList)
+                            List<OPLoggerItem> backlog;
+                            lock (_logList)
+                            {
+                                backlog = new List<OPLoggerItem>(_logList);
+                            }
+                            foreach (OPLoggerItem item in backlog)
                             {
                                 OrderProcessingLog log = new OrderProcessingLog();
 
@@ -123,7 +131,10 @@ namespace RenreRix
 
                                 db.Add(log);
                             }
-                            _logList.Clear();
+                            lock (_logList)
+                            {
+                                _logList.RemoveRange(0, backlog.Count);
+                            }
 
                             db.SaveChanges();
                         }

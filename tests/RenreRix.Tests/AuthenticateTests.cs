@@ -1,3 +1,4 @@
+using System.IdentityModel.Tokens.Jwt;
 using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
@@ -21,6 +22,9 @@ namespace RenreRix.Tests
             var response = await client.GetAsync("api/InventorySite");
 
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            // the client's database connection is looked up on the server, never handed to the user
+            var token = new JwtSecurityTokenHandler().ReadJwtToken(client.DefaultRequestHeaders.Authorization.Parameter);
+            Assert.DoesNotContain(token.Claims, c => c.Type == "DbConn");
         }
 
         [Fact]

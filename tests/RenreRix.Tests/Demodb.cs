@@ -6,7 +6,17 @@ namespace RenreRix.Tests
     // The ERP database that ERPContext.CreateUserContext connects to, and an identity shaped like the login token's.
     public static class Demodb
     {
-        private const string Connection = "Host=localhost;User Id=postgres;Password=<password>;Database=Demodb;Port=5432";
+        public const string Connection = "Host=localhost;User Id=postgres;Password=<password>;Database=Demodb;Port=5432";
+
+        // a second client's database: its own schema, searched before the shared one
+        public const string TenantConnection = Connection + ";Search Path=tenant,public";
+        public const string TenantUserName = "tenant-tester";
+
+        public static void CreateTenant(string sql)
+        {
+            Scalar(@"CREATE SCHEMA IF NOT EXISTS tenant;
+                CREATE TABLE IF NOT EXISTS tenant.""InventorySites"" (LIKE public.""InventorySites"" INCLUDING ALL);" + sql);
+        }
 
         public static object Scalar(string sql)
         {

@@ -34,5 +34,19 @@ namespace RenreRix.Tests
 
             Assert.Equal(4, sites.Count(s => s.Identifier == tag));
         }
+
+        [Fact]
+        public async Task GetReadsTheDatabaseOfTheUsersOwnClient()
+        {
+            string tag = Guid.NewGuid().ToString("N");
+            Demodb.CreateTenant($@"INSERT INTO tenant.""InventorySites"" (""ID"", ""Identifier"", ""IsActive"", ""IsDeleted"")
+                VALUES (gen_random_uuid(), '{tag}', true, false)");
+            var client = await SignIn.ClientAsync(_factory, Demodb.TenantUserName, Demodb.TenantConnection);
+
+            var sites = await client.GetFromJsonAsync<List<InventorySiteData>>("api/InventorySite");
+
+            Assert.Equal((long)Demodb.Scalar(@"SELECT count(*) FROM tenant.""InventorySites"""), sites.Count);
+            Assert.Contains(sites, s => s.Identifier == tag);
+        }
     }
 }

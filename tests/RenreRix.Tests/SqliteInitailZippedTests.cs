@@ -63,6 +63,23 @@ namespace RenreRix.Tests
         }
 
         [Fact]
+        public async Task FailedBuildIsLogged()
+        {
+            // the tenant's Items table lacks the ERP's columns, so reading the items fails
+            Demodb.CreateTenant(@"CREATE TABLE IF NOT EXISTS tenant.""Items"" (""ID"" uuid)");
+            var client = await SignIn.ClientAsync(_factory, Demodb.TenantUserName, Demodb.TenantConnection);
+            string logged = $@"SELECT count(*) FROM ""OrderProcessingLogs""
+                WHERE ""Notes"" LIKE '%create the file - failed%' AND ""Name"" = '{Demodb.TenantUserName}'";
+            long before = (long)Demodb.Scalar(logged);
+
+            Assert.Equal("File Creation Started", await client.GetStringAsync("api/SqliteInitailZipped"));
+            for (int i = 0; i < 60 && (long)Demodb.Scalar(logged) == before; i++)
+                await Task.Delay(500);
+
+            Assert.Equal(before + 1, (long)Demodb.Scalar(logged));
+        }
+
+        [Fact]
         public async Task FileAskedForBeforeItIsReadyIsRefusedAndLogged()
         {
             var client = await SignIn.ClientAsync(_factory);

@@ -48,6 +48,8 @@ namespace RenreRix.Controllers
                 List<UserData> usersData = new List<UserData>();
 
                 var t = new Task(() => manufactureDatabaseFile(identity, usersData));
+                t.ContinueWith(f => OPLogger.LogError(identity, TAG, "GET api/GetSqliteInitailZipped - create the file - failed: {0}", f.Exception.InnerException.Message),
+                               TaskContinuationOptions.OnlyOnFaulted);
                 t.Start();
 
                 return Ok(FILECREATIONSTARTED);

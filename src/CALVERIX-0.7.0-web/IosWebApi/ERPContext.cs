@@ -98,7 +98,6 @@ namespace RenreRix
             var unameClaim =  identity.Name;
             var clientIdStr = claims.Find(c => c.Type == "ClientId")?.Value;
             var dbConn = claims.Find(c => c.Type == "DbConn")?.Value;
-            dbConn = "Host=localhost;User Id=postgres;Password=<password>;Database=Demodb;Port=5432";
 
             var appType = claims.Find(c => c.Type == "AppType")?.Value;
 

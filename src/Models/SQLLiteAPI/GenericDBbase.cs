@@ -137,6 +137,10 @@ namespace BelraTro
                 //must have this in case multiple threads are simultaneously trying to connect. Database is a shared resource.
                 lock (locker)
                 {
+                    if (database != null)
+                    {
+                        return; // another thread connected meanwhile
+                    }
                     database = GetConnection();
                     try
                     {
@@ -215,11 +219,16 @@ namespace BelraTro
                 //must have this in case multiple threads are simultaneously trying to connect. Database is a shared resource.
                 lock (locker)
                 {
+                    if (database != null)
+                    {
+                        return; // another thread connected meanwhile
+                    }
                     database = GetConnection();
                     try
                     {
                         database.CreateTable<T>(CreateFlags.None);
                         database.Close();
+                        database = null;
                     }
                     catch (SQLiteException sqlException)
                     {
@@ -245,6 +254,7 @@ namespace BelraTro
             {
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     var table = database.Table<T>().Select(i => i).ToList();
                     database.Close();
                     database = null;
@@ -271,6 +281,7 @@ namespace BelraTro
                 sql += ";";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, 1);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -298,6 +309,7 @@ namespace BelraTro
                 sql += ";";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, sFieldValue);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -322,6 +334,7 @@ namespace BelraTro
                 sql += "=?;";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, sFieldValue);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -348,6 +361,7 @@ namespace BelraTro
                 sql += "=?;";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, sFieldValue, sFieldValueTwo);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -384,6 +398,7 @@ namespace BelraTro
                 int sFileCount;
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     sFileCount = database.Table<T>().Count();
                     database.Close();
                     database = null;
@@ -410,6 +425,7 @@ namespace BelraTro
                 sql += "=?;";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, sFieldValue);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -435,6 +451,7 @@ namespace BelraTro
                 sql += " WHERE Id=?;";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, Id);
                     items = tableCommand.ExecuteQuery<T>();
                     database.Close();
@@ -600,29 +617,40 @@ namespace BelraTro
             {
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     database.BeginTransaction();
 
-                    for (tdx = 0; tdx < nMax; tdx++)
+                    try
                     {
-                        List<object> parameters = new List<object>();
-
-                        if (nChunkSize > 0)
+                        for (tdx = 0; tdx < nMax; tdx++)
                         {
-                            if (tdx % nChunkSize == 0 && tdx > 0)
+                            List<object> parameters = new List<object>();
+
+                            if (nChunkSize > 0)
                             {
-                                // commit data and create new transaction
-                                database.Commit();
-                                database.BeginTransaction();
+                                if (tdx % nChunkSize == 0 && tdx > 0)
+                                {
+                                    // commit data and create new transaction
+                                    database.Commit();
+                                    database.BeginTransaction();
+                                }
                             }
-                        }
 
-                        nMax2 = items[tdx].m_vsFields.Count;
-                        for (fdx = 0; fdx < nMax2; fdx++)
-                        {
-                            parameters.Add(getItemFieldValue(fdx, items[tdx]));
+                            nMax2 = items[tdx].m_vsFields.Count;
+                            for (fdx = 0; fdx < nMax2; fdx++)
+                            {
+                                parameters.Add(getItemFieldValue(fdx, items[tdx]));
+                            }
+                            parameters.Add(getItemFieldValue(items[tdx].m_vsFields.FindIndex(f => f.sFieldName == "ID"), items[tdx])); // WHERE Id=?
+                            SQLiteCommand tableCommand = database.CreateCommand(sql, parameters.ToArray());
+                            tableCommand.ExecuteNonQuery();
                         }
-                        SQLiteCommand tableCommand = database.CreateCommand(sql, parameters.ToArray());
-                        tableCommand.ExecuteNonQuery();
+                    }
+                    catch (Exception)
+                    {
+                        database.Rollback();
+                        internalClose();
+                        throw;
                     }
 
                     database.Commit();
@@ -659,6 +687,7 @@ namespace BelraTro
             {
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     database.DeleteAll<T>();
                     database.Close();
                     database = null;
@@ -679,6 +708,7 @@ namespace BelraTro
             {
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     var retValue = database.Delete<T>(Id);
                     database.Close();
                     database = null;
@@ -704,6 +734,7 @@ namespace BelraTro
                 sql += "=?;";
                 lock (locker)
                 {
+                    createDatabase(); // another thread may have closed it since the check above
                     SQLiteCommand tableCommand = database.CreateCommand(sql, sFieldValue);
                     tableCommand.ExecuteNonQuery();
                     database.Close();

@@ -44,7 +44,6 @@ namespace RenreRix.Controllers
                     new Claim(ClaimTypes.Name, user.UserName),
                     new Claim(ClaimTypes.NameIdentifier, user.Id),
                     new Claim("ClientId", client.Id.ToString()),
-                    new Claim("DbConn", client.DatabaseConnection),
                     new Claim("AppType", client.AppType)
                 };
 
