@@ -121,7 +121,7 @@ namespace BelraTro.Models
         #endregion
 
         /// <summary>
-        /// Split incoming values into those matching stored ones and those to insert
+        /// Split incoming values into those matching stored ones (same ID, Identifier or Name) and those to insert
         /// </summary>
         /// <param name="typesList">list of incoming values to check</param>
         /// <param name="typesListInsert">receives the values that match no stored one</param>
@@ -141,11 +141,6 @@ namespace BelraTro.Models
                     if (dropDown.ID.Equals(method.ID)) result = true;
                     if (dropDown.Identifier.Equals(method.Identifier)) result = true;
                     if (dropDown.Name.Equals(method.Name)) result = true;
-                    if (dropDown.DisplaySequence == method.DisplaySequence) result = true;
-                    if (dropDown.CertifiedFunds == method.CertifiedFunds) result = true;
-                    if (dropDown.NotationRequired == method.NotationRequired) result = true;
-                    if (dropDown.NotationName.Equals(method.NotationName)) result = true;
-                    if (dropDown.NotationFormat.Equals(method.NotationFormat)) result = true;
                 }
                 if (result)
                     ret.Add(dropDown);

@@ -113,6 +113,7 @@ namespace BelraTro.Models
         }
         public override long GetInt64Value(string sName)
         {
+            if (sName.CompareTo("lEffective") == 0) { return lEffective; }
             if (sName.CompareTo("ITimeModified") == 0) { return ITimeModified; }
             return base.GetInt64Value(sName);
         }

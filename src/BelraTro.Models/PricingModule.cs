@@ -59,6 +59,7 @@ namespace BelraTro.Models
         {
             if (sName.CompareTo("ModuleName") == 0) { ModuleName = sValue; }
             if (sName.CompareTo("Formula") == 0) { Formula = sValue; }
+            if (sName.CompareTo("Identifier") == 0) { Identifier = sValue; }
             if (sName.CompareTo("TimeModified") == 0) { TimeModified = sValue; }
             base.SetStringValue(sName, sValue);
         }
@@ -67,6 +68,7 @@ namespace BelraTro.Models
         {
             if (sName.CompareTo("ModuleName") == 0) { return ModuleName; }
             if (sName.CompareTo("Formula") == 0) { return Formula; }
+            if (sName.CompareTo("Identifier") == 0) { return Identifier; }
             if (sName.CompareTo("TimeModified") == 0) { return TimeModified; }
             return base.GetStringValue(sName);
         }

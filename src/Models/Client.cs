@@ -39,7 +39,7 @@ namespace RenreRix.Models
             Id = data.Id ?? Id;
             Identifier = data.Identifier;
             Message = data.Message;
-            Name = data.OptionEnum;
+            Name = data.Name;
             Status = data.Status;
             OptionIndex = data.OptionIndex;
             OptionEnum = data.OptionEnum;

@@ -143,6 +143,7 @@ namespace RenreRix.Models
             TxnDate = data.TxnDate;
             Status = data.Status;
             CreditMemoNotes = data.CreditMemoNotes;
+            Identifier = data.Identifier;
         }
 
 

@@ -127,6 +127,10 @@ namespace BelraTro.Models
             {
                 TimeModified = sValue;
             }
+            if (sName.CompareTo("Identifier") == 0)
+            {
+                Identifier = sValue;
+            }
             base.SetStringValue(sName, sValue);
         }
 
@@ -151,6 +155,10 @@ namespace BelraTro.Models
             if (sName.CompareTo("TimeModified") == 0)
             {
                 return TimeModified;
+            }
+            if (sName.CompareTo("Identifier") == 0)
+            {
+                return Identifier;
             }
             return base.GetStringValue(sName);
         }

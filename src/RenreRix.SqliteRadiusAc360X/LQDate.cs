@@ -345,7 +345,7 @@ namespace RenreRix.SqliteRadiusAc360X
                 return false;
             }
 
-            if (timeA.CompareTo(timeB) > 0)
+            if (timeA.CompareTo(timeB) >= 0)
             {
                 return true;
             }
@@ -356,7 +356,7 @@ namespace RenreRix.SqliteRadiusAc360X
         public static int GetIntSecondsFromDateEpoch(string szDateStringT)
         {
             DateTime dt2 = new DateTime(1970, 1, 1, 0, 0, 0);
-            return (int)(ParseDateTime(szDateStringT).Ticks - dt2.Ticks);
+            return (int)((ParseDateTime(szDateStringT).Ticks - dt2.Ticks) / TimeSpan.TicksPerSecond);
         }
 
         public static long GetLongSecondsFromDateEpoch(string szDateStringT)

@@ -48,7 +48,7 @@ namespace RenreRix.Controllers
                 List<UserData> usersData = new List<UserData>();
 
                 var t = new Task(() => manufactureDatabaseFile(identity, usersData));
-                t.ContinueWith(f => OPLogger.LogError(identity, TAG, "GET api/GetSqliteInitailZipped - create the file - failed: {0}", f.Exception.InnerException.Message),
+                _ = t.ContinueWith(f => OPLogger.LogError(identity, TAG, "GET api/GetSqliteInitailZipped - create the file - failed: {0}", f.Exception.InnerException.Message),
                                TaskContinuationOptions.OnlyOnFaulted);
                 t.Start();
 

@@ -223,6 +223,10 @@ namespace BelraTro.Models
             {
                 ShipDate = sValue;
             }
+            if (sName.CompareTo("DueDate") == 0)
+            {
+                DueDate = sValue;
+            }
 
             base.SetStringValue(sName, sValue);
         }
@@ -296,6 +300,10 @@ namespace BelraTro.Models
             if (sName.CompareTo("ShipDate") == 0)
             {
                 return ShipDate;
+            }
+            if (sName.CompareTo("DueDate") == 0)
+            {
+                return DueDate;
             }
 
             return base.GetStringValue(sName);

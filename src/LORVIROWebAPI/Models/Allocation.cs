@@ -50,7 +50,7 @@ namespace RenreRix.Models
         }
 
         public Allocation(string source, int agent, AllocationData data)
-           : base(source, agent)
+           : this(agent, new User { LoginUserName = source }, data)
           => copy(data);
 
         public void Update(AllocationData data, string agent)

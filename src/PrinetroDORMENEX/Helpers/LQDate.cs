@@ -295,7 +295,7 @@ namespace BelraTro.Helpers
 
             int nResult = timevGivenA.CompareTo(timevGivenB);
 
-            if (nResult > 0)
+            if (nResult >= 0)
                 return true;
             else
                 return false;
@@ -307,9 +307,9 @@ namespace BelraTro.Helpers
             
             DateTime dtGiven = ParseDateTime(szDateStringT);
             
-            int nTicks = (int)(dtGiven.Ticks - dtRef.Ticks);
+            int nSeconds = (int)((dtGiven.Ticks - dtRef.Ticks) / TimeSpan.TicksPerSecond);
 
-            return nTicks;
+            return nSeconds;
         }
 
         public static long GetLongSecondsFromDateEpoch(string szDateStringT)

@@ -42,6 +42,10 @@ namespace BelraTro.Models
             {
                 DisplayOrder = nValue;
             }
+            if (sName.CompareTo("IsDeleted") == 0)
+            {
+                IsDeleted = nValue;
+            }
 
             base.SetInt32Value(sName, nValue);
         }
@@ -119,6 +123,11 @@ namespace BelraTro.Models
 		    if (sName.CompareTo("DisplayOrder") == 0)
 		    {
 				return DisplayOrder;
+		    }
+
+		    if (sName.CompareTo("IsDeleted") == 0)
+		    {
+				return IsDeleted;
 		    }
 
 		    return base.GetInt32Value(sName);

@@ -26,6 +26,7 @@ namespace BelraTro.Models
             AddField("ShortName", "string");
             AddField("TimeZone", "string");
             AddField("RotationStartUtc", "string");
+            AddField("RotationWeeks", "int");
             AddField("ShipDateOffset", "double");
             AddField("Identifier", "string");
             AddField("IsDeleted", "int");
@@ -52,6 +53,10 @@ namespace BelraTro.Models
 	        if (sName.CompareTo("SyncPending") == 0)
 	        {
 		        SyncPending = nValue;
+	        }
+	        if (sName.CompareTo("RotationWeeks") == 0)
+	        {
+		        RotationWeeks = nValue;
 	        }
             base.SetInt32Value(sName, nValue);
         }
@@ -131,6 +136,11 @@ namespace BelraTro.Models
 		    if (sName.CompareTo("SyncPending") == 0)
 		    {
 				return SyncPending;
+		    }
+
+		    if (sName.CompareTo("RotationWeeks") == 0)
+		    {
+				return RotationWeeks;
 		    }
 
 		    return base.GetInt32Value(sName);

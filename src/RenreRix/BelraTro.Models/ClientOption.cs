@@ -99,6 +99,10 @@ namespace BelraTro.Models
 			{
 				TimeModified = sValue;
 			}
+			if (sName.CompareTo("Identifier") == 0)
+			{
+				Identifier = sValue;
+			}
 			base.SetStringValue(sName, sValue);
         }
         public override string GetStringValue(string sName)
@@ -119,6 +123,10 @@ namespace BelraTro.Models
 			{
 				return TimeModified;
 			}
+			if (sName.CompareTo("Identifier") == 0)
+			{
+				return Identifier;
+			}
 
 			return base.GetStringValue(sName);
         }
@@ -133,6 +141,11 @@ namespace BelraTro.Models
             if (sName.CompareTo("Status") == 0)
             {
                 return Status;
+            }
+
+            if (sName.CompareTo("OptionIndex") == 0)
+            {
+                return OptionIndex;
             }
 
 		    if (sName.CompareTo("SyncPending") == 0)

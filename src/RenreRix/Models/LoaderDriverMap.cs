@@ -46,13 +46,13 @@ namespace RenreRix.Models
                 Identifier = data.Identifier ?? Identifier;
 
 
+                Name = data.Name ?? Name;
+                IsDeleted = data.IsDeleted.HasValue ? data.IsDeleted.Value : 0;
+                DriverID = data.DriverID;
+                LoaderID = data.LoaderID;
+                ProgramId = data.ProgramId;
+                LoaderAccessToken = data.LoaderAccessToken;
             }
-            Name = data.Name ?? Name;
-            IsDeleted = data.IsDeleted.HasValue ? data.IsDeleted.Value : 0;
-            DriverID = data.DriverID;
-            LoaderID = data.LoaderID;
-            ProgramId = data.ProgramId;
-            LoaderAccessToken = data.LoaderAccessToken;
         }
         #endregion
     }

@@ -38,6 +38,7 @@ namespace RenreRix.Models
                 EventCode = data.EventCode;
                 EventTime = data.EventTime;
                 Notes = data.Notes;
+                IsDeleted = data.IsDeleted ?? IsDeleted;
             }
         }
         #endregion
