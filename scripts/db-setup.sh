@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs PostgreSQL from Debian's packages when it is missing, starts it on localhost:5432,
-# gives user postgres the password that ERPContext.CreateUserContext uses, and loads the schema
+# gives user postgres the password that appsettings.json and the clients' DatabaseConnection use, and loads the schema
 # into the ERP database (Demodb) and the Identity store (RadiusIdentity); then loads each SQL file
 # named on the command line into the Identity store.
 set -euo pipefail

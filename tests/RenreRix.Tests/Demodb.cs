@@ -3,7 +3,7 @@ using Npgsql;
 
 namespace RenreRix.Tests
 {
-    // The ERP database that ERPContext.CreateUserContext connects to, and an identity shaped like the login token's.
+    // The ERP database that the clients' DatabaseConnection names, and an identity shaped like the one ERPContext.CreateUserContext reads.
     public static class Demodb
     {
         public const string Connection = "Host=localhost;User Id=postgres;Password=<password>;Database=Demodb;Port=5432";
