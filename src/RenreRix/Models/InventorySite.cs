@@ -1,6 +1,0 @@
-namespace RenreRix.Models
-{
-    public class InventorySite : TrackedMasterEntity
-    {
-    }
-}
