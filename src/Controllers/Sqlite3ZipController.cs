@@ -1,7 +1,5 @@
 using System;
 using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc;
 
@@ -88,7 +86,7 @@ namespace RenreRix.Controllers
         {
             lock (locker)
             {
-                int nTemp = mg_vsEntryCompleted.Count();
+                int nCount = mg_vsEntryCompleted.Count();
                 int nIndex = FindFirstEntryIndex(identity);
                 int nNextIndex = FindNextEntryIndex(identity, nIndex);
                 while ( nNextIndex > nIndex )
@@ -97,7 +95,7 @@ namespace RenreRix.Controllers
                     nNextIndex = FindNextEntryIndex(identity, nIndex);
                 }
 
-                if ((nTemp > nNextIndex) && (nNextIndex != -1))
+                if ((nCount > nNextIndex) && (nNextIndex != -1))
                 {
                     mg_vsEntryCompleted[nNextIndex].sFilename = sFilename;
                     mg_vsEntryCompleted[nNextIndex].sFilenameBase = sFilenameBase;
@@ -114,14 +112,11 @@ namespace RenreRix.Controllers
                 int nLoop = 0;
                 int nCount = mg_vsEntryCompleted.Count();
 
-                String sName = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                String sName = identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                               .Select(c => c.Value).SingleOrDefault();
 
-                String sNameId = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                String sNameId = identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                           .Select(c => c.Value).SingleOrDefault();
-
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier
 
                 nLoop = 0;
                 while (nLoop < nCount)
@@ -134,10 +129,10 @@ namespace RenreRix.Controllers
                             Boolean bFoundNameId = false;
                             Boolean bFoundName = false;
 
-                            String sEntryName = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                            String sEntryName = entry.identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                        .Select(c => c.Value).SingleOrDefault();
 
-                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                                               .Select(c => c.Value).SingleOrDefault();
                             if (sName.CompareTo(sEntryName) == 0)
                             {
@@ -172,14 +167,11 @@ namespace RenreRix.Controllers
                 int nLoop = 0;
                 int nCount = mg_vsEntryCompleted.Count();
 
-                String sName = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                String sName = identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                               .Select(c => c.Value).SingleOrDefault();
 
-                String sNameId = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                String sNameId = identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                           .Select(c => c.Value).SingleOrDefault();
-
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier
 
                 nLoop = 0;
                 while (nLoop < nCount)
@@ -192,10 +184,10 @@ namespace RenreRix.Controllers
                             Boolean bFoundNameId = false;
                             Boolean bFoundName = false;
 
-                            String sEntryName = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                            String sEntryName = entry.identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                        .Select(c => c.Value).SingleOrDefault();
 
-                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                                               .Select(c => c.Value).SingleOrDefault();
                             if (sName.CompareTo(sEntryName) == 0)
                             {
@@ -228,14 +220,11 @@ namespace RenreRix.Controllers
                 int nLoop = 0;
                 int nCount = mg_vsEntryCompleted.Count();
 
-                String sName = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                String sName = identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                               .Select(c => c.Value).SingleOrDefault();
 
-                String sNameId = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                String sNameId = identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                           .Select(c => c.Value).SingleOrDefault();
-
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier
 
                 nLoop = nIndex + 1;
                 while (nLoop < nCount)
@@ -248,10 +237,10 @@ namespace RenreRix.Controllers
                             Boolean bFoundNameId = false;
                             Boolean bFoundName = false;
 
-                            String sEntryName = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                            String sEntryName = entry.identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                        .Select(c => c.Value).SingleOrDefault();
 
-                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                                               .Select(c => c.Value).SingleOrDefault();
 
                             if (sName.CompareTo(sEntryName) == 0)
@@ -338,8 +327,6 @@ namespace RenreRix.Controllers
                 }
             }
 
-            identity = this.User.Identity as ClaimsIdentity;
-
             if (identity != null)
             {
                 OPLogger.LogError(identity, TAG, "InternalTakeCompletedYet - check if file is created yet - failed returning bad request");
@@ -387,7 +374,6 @@ namespace RenreRix.Controllers
                             if (IsEntryHourNow(entry) == true)
                             {
                                 System.IO.MemoryStream memstream = new System.IO.MemoryStream();
-                                HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.OK);
 
                                 String sFilename = entry.sFilename;
                                 using (ZipArchive archive = new ZipArchive(memstream, ZipArchiveMode.Create, true))
@@ -396,8 +382,6 @@ namespace RenreRix.Controllers
                                 }
 
                                 memstream.Position = 0;
-
-                                response.Content = new StreamContent(memstream);
 
                                 DeleteAllIdentityFiles(identity);
                                 ClearEntriesCompleted(identity);
@@ -410,8 +394,6 @@ namespace RenreRix.Controllers
 
 
             }// lock (locker)            
-
-            identity = this.User.Identity as ClaimsIdentity;
 
             if (identity != null)
             {
@@ -456,7 +438,6 @@ namespace RenreRix.Controllers
                             if (IsEntryHourNow(entry) == true)
                             {
                                 System.IO.MemoryStream memstream = new System.IO.MemoryStream();
-                                HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.OK);
 
                                 String sFilename = entry.sFilename;
                                 {
@@ -469,16 +450,8 @@ namespace RenreRix.Controllers
 
                                 memstream.Position = 0;
 
-                                response.Content = new StreamContent(memstream);
-
                                 DeleteAllIdentityFiles(identity);
                                 ClearEntriesCompleted(identity);
-                                
-                                response.Content.Headers.ContentDisposition = new ContentDispositionHeaderValue("attachment")
-                                {
-                                    FileName = "SqliteSFADBaseAll.sqlite"
-                                };
-                                response.Content.Headers.ContentType = new MediaTypeHeaderValue("application/x-sqlite3");
 
                                 return File(memstream, "application/x-sqlite3", "SqliteSFADBaseAll.sqlite");
                             }
@@ -486,8 +459,6 @@ namespace RenreRix.Controllers
                     }//if(sFilenameBase != null)
                 }
             }                       
-
-            identity = this.User.Identity as ClaimsIdentity;
 
             if (identity != null)
             {
@@ -540,14 +511,14 @@ namespace RenreRix.Controllers
 
                 if (bMinute == true)
                 {
-                    if (ts.TotalMinutes < Convert.ToDouble(1))
+                    if (ts.TotalMinutes < 1)
                     {
                         bRet = true;
                     }
                 }
                 else
                 {//hour
-                    if (ts.TotalHours < Convert.ToDouble(1))
+                    if (ts.TotalHours < 1)
                     {
                         bRet = true;
                     }
@@ -567,14 +538,11 @@ namespace RenreRix.Controllers
                 int nLoop = 0;
                 int nCount = mg_vsEntryCompleted.Count();                
 
-                String sName = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                String sName = identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                               .Select(c => c.Value).SingleOrDefault();
 
-                String sNameId = identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                String sNameId = identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                           .Select(c => c.Value).SingleOrDefault();
-
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name
-                //http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier
 
                 Sqlite3ZippedEntry foundEntry = null;
                 nLoop = 0;
@@ -588,10 +556,10 @@ namespace RenreRix.Controllers
                             Boolean bFoundNameId = false;
                             Boolean bFoundName = false;
 
-                            String sEntryName = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/name")
+                            String sEntryName = entry.identity.Claims.Where(c => c.Type == ClaimTypes.Name)
                                        .Select(c => c.Value).SingleOrDefault();
 
-                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")
+                            String sEntryNameId = entry.identity.Claims.Where(c => c.Type == ClaimTypes.NameIdentifier)
                                                               .Select(c => c.Value).SingleOrDefault();
                             if (sName.CompareTo(sEntryName) == 0)
                             {
@@ -631,9 +599,9 @@ namespace RenreRix.Controllers
                 {
                     {
                         retEntry.identity = new ClaimsIdentity(foundEntry.identity);
-                        retEntry.sFilename = String.Copy(foundEntry.sFilename);
-                        retEntry.sFilenameBase = String.Copy(foundEntry.sFilenameBase);
-                        retEntry.sDateTimeSaved = String.Copy(foundEntry.sDateTimeSaved);
+                        retEntry.sFilename = foundEntry.sFilename;
+                        retEntry.sFilenameBase = foundEntry.sFilenameBase;
+                        retEntry.sDateTimeSaved = foundEntry.sDateTimeSaved;
 
                         return retEntry;
                     }

@@ -16,6 +16,7 @@ using Microsoft.AspNetCore.Http;
 using System.Security;
 
 using Microsoft.AspNetCore.Authorization;
+using BelraTro;
 using RenreRix.Models;
 using System.Security.Claims;
 
@@ -71,23 +72,13 @@ namespace RenreRix.Controllers
 
         private void manufactureDatabaseFile(ClaimsIdentity identity, List<UserData> usersData)
         {
-            Boolean bEmpty = IsEntryCompletedNull();
-
-            if (bEmpty == false)
+            if (IsEntryCompletedNull() == false)
             {
-                string sFilename = string.Empty;
                 string sFilenameBase = string.Empty;
-                using (ERPContext sqlServerdb = ERPContext.CreateUserContext(identity))
-                {
-                }
 
-                string sUserGuidString = "487b2470-cbc2-4c5e-beb3-4fc707da6e7e";
-                if (!sUserGuidString.Equals(string.Empty))
-                {
-                    Sqlite3ALLZipped sqlALLZipped = new Sqlite3ALLZipped(sUserGuidString);
-                    String sTemp = sqlALLZipped.CreateSqlite3FileALL(identity, ref sFilenameBase, usersData);
-                    FillFilenames(identity, sTemp, sFilenameBase);
-                }
+                Sqlite3ALLZipped sqlALLZipped = new Sqlite3ALLZipped(MainDefinitions.PRINETRO_SFA_GUID);
+                String sFilename = sqlALLZipped.CreateSqlite3FileALL(identity, ref sFilenameBase, usersData);
+                FillFilenames(identity, sFilename, sFilenameBase);
             }
         }
 

@@ -42,31 +42,27 @@ namespace RenreRix.Models
                 sFilename += ".sqlite";
                 bCreatedNewFile = true;
             }
-            string uploadSQLFToDbFilePath = Path.Combine(sLocalPath, sFilename);
+            string sFilePath = Path.Combine(sLocalPath, sFilename);
             if (bCreatedNewFile)
             {
-                DatabaseAddSFAVersion(uploadSQLFToDbFilePath, sAppGUID, identity);
+                DatabaseAddSFAVersion(sFilePath, sAppGUID, identity);
             }
-            return uploadSQLFToDbFilePath;
+            return sFilePath;
         }
         public void DatabaseAddSFAVersion(string sFilename, string sAppGUID, ClaimsIdentity identity)
         {
             try
             {
-                using (ERPContext.CreateUserContext(identity))
+                GenericDB<BelraTro.Models.Version> EntityGenericDB = new GenericDB<BelraTro.Models.Version>(sFilename);
+                BelraTro.Models.Version EntityRecord  = new BelraTro.Models.Version();
+                EntityRecord.ID = "";
+                EntityRecord.app_guid = sAppGUID;
+                EntityRecord.major = MainDefinitions.PRINETRO_DATABASE_MAJOR_VERSION;
+                EntityRecord.minor = MainDefinitions.PRINETRO_DATABASE_MINOR_VERSION;
+                EntityRecord.revision = MainDefinitions.PRINETRO_DATABASE_REVISION_VERSION;
+                if (EntityGenericDB.GetCount() == 0)
                 {
-                    List<BelraTro.Models.Version> EntityList = new List<BelraTro.Models.Version>();
-                    GenericDB<BelraTro.Models.Version> EntityGenericDB = new GenericDB<BelraTro.Models.Version>(sFilename);
-                    BelraTro.Models.Version EntityRecord  = new BelraTro.Models.Version();
-                    EntityRecord.ID = "";
-                    EntityRecord.app_guid = sAppGUID;
-                    EntityRecord.major = 1;
-                    EntityRecord.minor = 0;
-                    EntityRecord.revision = 78;
-                    if (EntityGenericDB.GetCount() == 0)
-                    {
-                        EntityGenericDB.SaveItem(EntityRecord);
-                    }
+                    EntityGenericDB.SaveItem(EntityRecord);
                 }
             }
             catch (Exception)
