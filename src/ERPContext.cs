@@ -63,7 +63,7 @@ namespace RenreRix
         public DbSet<PaymentMethod> PaymentMethodDb { get; set; }
         public DbSet<ShippingMethod> ShippingMethodDb { get; set; }
         public DbSet<Term> TermDb { get; set; }
-        public DbSet<UnitOfMeasure> UnitOfMeasureDataDb { get; set; }
+        public DbSet<UnitOfMeasure> UnitOfMeasureDb { get; set; }
         public DbSet<TaxCode> TaxCodeDb { get; set; }
         public DbSet<Item> ItemDb { get; set; }
         public DbSet<PriceLevel> PriceLevelDb { get; set; }

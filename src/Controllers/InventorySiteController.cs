@@ -60,11 +60,11 @@ namespace RenreRix.Controllers
                     var inventorysitedb = db.InventorySiteDb.AsQueryable().Where(t => t.IsActive == true && t.IsDeleted == false);
                     if (inventorysitedb != null)
                     {
-                        var products =
+                        var sites =
                             inventorysitedb
                             .ToList()
                             .Select(p => new InventorySiteData(p)).ToList();
-                        return products;
+                        return sites;
                     }
                     else
                     {

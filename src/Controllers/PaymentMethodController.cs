@@ -27,11 +27,11 @@ namespace RenreRix.Controllers
                     if (paymentmethoddb.Any())
                     {
 
-                        var products =
+                        var paymentMethods =
                             paymentmethoddb
                             .ToList()
                             .Select(p => new PaymentMethodData(p)).ToList();
-                        return products;
+                        return paymentMethods;
                     }
                     else
                     {

@@ -23,15 +23,15 @@ namespace RenreRix.Controllers
             {
                 using (var db = ERPContext.CreateUserContext(identity))
                 {
-                    var paymentmethoddb = db.PriceLevelDb.AsQueryable().Where(t => (t.IsActive.Value) || (t.IsActive.Value == false && t.IsDeleted.Value == true));
-                    if (paymentmethoddb.Any())
+                    var priceleveldb = db.PriceLevelDb.AsQueryable().Where(t => (t.IsActive.Value) || (t.IsActive.Value == false && t.IsDeleted.Value == true));
+                    if (priceleveldb.Any())
                     {
 
-                        var products =
-                            paymentmethoddb
+                        var priceLevels =
+                            priceleveldb
                             .ToList()
                             .Select(p => new PriceLevelData(p)).ToList();
-                        return products;
+                        return priceLevels;
                     }
                     else
                     {

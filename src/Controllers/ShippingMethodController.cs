@@ -26,11 +26,11 @@ namespace RenreRix.Controllers
                     var shippingmethoddb = db.ShippingMethodDb.AsQueryable().Where(t => t.IsActive.Value || (t.IsActive.Value == false && t.IsDeleted == true));
                     if (shippingmethoddb.Any())
                     {
-                        var products =
+                        var shippingMethods =
                             shippingmethoddb
                             .ToList()
                             .Select(p => new ShippingMethodData(p)).ToList();
-                        return products;
+                        return shippingMethods;
                     }
                     else
                     {

@@ -25,10 +25,10 @@ namespace RenreRix.Controllers
             List<TaxCodeData> objsRet;
             try
             {
-                using (ERPContext sqlServerdb = ERPContext.CreateUserContext(identity))
+                using (ERPContext db = ERPContext.CreateUserContext(identity))
                 {
                     {
-                        var vContentsQuery = sqlServerdb.TaxCodeDb.AsQueryable();
+                        var vContentsQuery = db.TaxCodeDb.AsQueryable();
 
                         IQueryable<TaxCode> vContentsActive = vContentsQuery.Where(t => t.IsActive == true ||
                                                                                         (t.IsActive == false && t.IsDeleted == true));
@@ -42,7 +42,7 @@ namespace RenreRix.Controllers
                         return objsRet;
                     }
 
-                }//using (ERPContext sqlServerdb = ERPContext.CreateUserContext())
+                }//using (ERPContext db = ERPContext.CreateUserContext())
             }
             catch (Exception e)
             {

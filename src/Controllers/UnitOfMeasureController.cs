@@ -22,14 +22,11 @@ namespace RenreRix.Controllers
             {
                 using (var dataContext = ERPContext.CreateUserContext(identity!))
                 {
-                    var dataArray = dataContext.UnitOfMeasureDataDb
+                    var dataArray = dataContext.UnitOfMeasureDb
                         .AsQueryable()
                         .Where(t => t.IsActive == true && t.IsDeleted == false);
                     if (dataArray.Any())
                     {
-                        List<UnitOfMeasure>? dataList = dataArray
-                            .ToList<UnitOfMeasure>();
-
                         List<UnitOfMeasureData>? data = dataArray.ToList<UnitOfMeasure>()
                             .Select(p => new UnitOfMeasureData(p))
                             .ToList<UnitOfMeasureData>();
