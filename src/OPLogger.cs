@@ -110,21 +110,19 @@ namespace RenreRix
                             {
                                 OrderProcessingLog log = new OrderProcessingLog();
 
-                                var sNow = FormulateDate();
-
                                 log.ID = Guid.NewGuid();
                                 log.Identifier = "API-" + item.sCurrentTime;
 
                                 log.Name = db.LoginUser;
                                 log.IsActive = true;
-                                log.CreatedAgent = 6;
+                                log.CreatedAgent = (int)ERPContext.UpdateSource.WebAPI;
                                 log.TimeCreated = item.Updated;
                                 log.CreatedSource = db.LoginUser;
-                                log.ModifiedAgent = 6;
+                                log.ModifiedAgent = (int)ERPContext.UpdateSource.WebAPI;
                                 log.TimeModified = item.Updated;
                                 log.ModifiedSource = db.LoginUser;
 
-                                log.Status = 2;
+                                log.Status = (int)BelraTro.Models.OrderProcessingLog.ProcessLogStatus.ProcessLogStatusError;
                                 log.EventCode = item.sLogTag;
                                 log.EventTime = item.sTimeComponent;
                                 log.Notes = item.sMessage;

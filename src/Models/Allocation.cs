@@ -55,7 +55,7 @@ namespace RenreRix.Models
 
         public void Update(AllocationData data, string agent)
         {
-            if (base.UpdateTracking(data.Updated, 6, agent) == true)
+            if (base.UpdateTracking(data.Updated, (int)modType.api, agent) == true)
             {
                 copy(data);
             }

@@ -41,7 +41,7 @@ namespace RenreRix.Models
         public void Update(LoaderDriverMapData data, string agent)
         {
 
-            if (base.UpdateTracking(data.Updated, 5, agent))
+            if (base.UpdateTracking(data.Updated, (int)ERPContext.UpdateSource.ClientApplication, agent))
             {
                 Identifier = data.Identifier ?? Identifier;
 

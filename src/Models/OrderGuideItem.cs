@@ -25,7 +25,7 @@ namespace RenreRix.Models
         }
         public void Update(OrderGuideItemData data, string userLogin)
         {
-            if (base.UpdateTracking(data.Updated, 6, userLogin))
+            if (base.UpdateTracking(data.Updated, (int)modType.api, userLogin))
             {
                 copy(data);
             }

@@ -32,7 +32,7 @@ namespace RenreRix.Models
         
         public void Update(OrderProcessingLogData data, string agent)
         {
-            if (base.UpdateTracking(data.TimeModified.Value, 5, agent))
+            if (base.UpdateTracking(data.TimeModified.Value, (int)ERPContext.UpdateSource.ClientApplication, agent))
             {
                 Status = data.Status;
                 EventCode = data.EventCode;

@@ -13,7 +13,7 @@ namespace RenreRix.Models
         {
 
 
-            if (base.UpdateTracking(data.TimeModified, 5, agent))
+            if (base.UpdateTracking(data.TimeModified, (int)ERPContext.UpdateSource.ClientApplication, agent))
             {
                 ID = data.ID.HasValue ? data.ID.Value : Guid.NewGuid();
                 Name = data.Name ?? Name;

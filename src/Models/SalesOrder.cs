@@ -47,7 +47,7 @@ namespace RenreRix.Models
         public void Update(SalesOrderData data, string userLogin)
         {
 
-            if (base.UpdateTracking(data.Updated, 6, userLogin))
+            if (base.UpdateTracking(data.Updated, (int)modType.api, userLogin))
             {
                 copy(data);
             }

@@ -43,7 +43,7 @@ namespace RenreRix.Models
         public void Update(SalesOrderItemData data, string userLogin)
         {
 
-            if (base.UpdateTracking(data.Updated.Value, 6, userLogin))
+            if (base.UpdateTracking(data.Updated.Value, (int)modType.api, userLogin))
             {
 
                 copy(data);
