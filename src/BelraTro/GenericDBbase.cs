@@ -10,7 +10,7 @@ using System.Net;
 
 namespace BelraTro
 {
-    // This is the base class for SQLLite DB. All the dbs should
+    // This is the base class for SQLite DB. All the dbs should
     // inherit from it
     public class GenericDBbase<T> where T : GenericItemBase, new()
     {

@@ -19,7 +19,7 @@ namespace BelraTro
     public const string PRINETRO_DM_GUID = "86ffb74e-f293-4487-899e-97bd4602d052";
     public const string PRINETRO_WR_GUID = "d8e52253-6d09-4c98-8235-0125f662f129";
 
-    // Non original application definitinons --------------------------
+    // Non original application definitions --------------------------
     public const string PRINETRO_SFA_RM_GUID = "487b2470-cbc2-4c5e-beb3-4fc707da6e7e";
     public const string PRINETRO_SFA_RM_DSD_GUID = "9f961397-7b6d-4f68-b999-505388441bf5";
 
@@ -44,7 +44,7 @@ namespace BelraTro
       #region Public
 
     //
-    // Only use this method to create/update the mddel "databases" in the current datapath
+    // Only use this method to create/update the model "databases" in the current datapath
     //
     public static void InitializeMainLibDatabases()
     {
@@ -190,8 +190,8 @@ namespace BelraTro
       if (termDBR != null) TermsDB.Close();
       if (deliveryOrderDBR != null) DeliveryOrderDB.Close();
       if (deliveryOrderItemDBR != null) DeliveryOrderItemDB.Close();
-      if (oginvoiceItemsDBR != null) InvoiceItemsDB.Close();
-      if (oginvoicesDBR != null) InvoicesDB.Close();
+      if (invoiceItemsDBR != null) InvoiceItemsDB.Close();
+      if (invoicesDBR != null) InvoicesDB.Close();
       if (deliveryAcknowledgementDBR != null) DeliveryAcknowledgementDB.Close();
       if (deliveryAcknowledgementLinkDBR != null) DeliveryAcknowledgementLinkDB.Close();
       if (unitOfMeasureDBR != null) UnitOfMeasureDB.Close();
@@ -261,8 +261,8 @@ namespace BelraTro
     public static GenericDB<DeliveryOrder> deliveryOrderDBR = null;
     public static GenericDB<DeliveryOrderItem> deliveryOrderItemDBR = null;
     public static GenericDB<InventorySite> inventoryCodesDBR = null;
-    public static GenericDB<InvoiceLineItem> oginvoiceItemsDBR = null;
-    public static GenericDB<Invoice> oginvoicesDBR = null;
+    public static GenericDB<InvoiceLineItem> invoiceItemsDBR = null;
+    public static GenericDB<Invoice> invoicesDBR = null;
     public static GenericDB<PricingModule> pricingModuleDBR = null;
 
     // From 9/8/2020 table structure...
@@ -302,7 +302,7 @@ namespace BelraTro
     public static GenericDB<MasterGridCustom> masterGridCustomDBR = null;
     public static GenericDB<MasterButtonCustom> masterButtonCustomDBR = null;
     public static GenericDB<EmailSetup> emailSetupDBR = null;
-    public static GenericDB<AppErrorLog> apppErrorLogsDBR = null;
+    public static GenericDB<AppErrorLog> appErrorLogsDBR = null;
 
     public static GenericDB<ItemSite> ItemSiteDB
     {
@@ -474,18 +474,18 @@ namespace BelraTro
     {
       get
       {
-        if (oginvoiceItemsDBR == null)
-          oginvoiceItemsDBR = new GenericDB<InvoiceLineItem>();
-        return oginvoiceItemsDBR;
+        if (invoiceItemsDBR == null)
+          invoiceItemsDBR = new GenericDB<InvoiceLineItem>();
+        return invoiceItemsDBR;
       }
     }
     public static GenericDB<Invoice> InvoicesDB
     {
       get
       {
-        if (oginvoicesDBR == null)
-          oginvoicesDBR = new GenericDB<Invoice>();
-        return oginvoicesDBR;
+        if (invoicesDBR == null)
+          invoicesDBR = new GenericDB<Invoice>();
+        return invoicesDBR;
       }
     }
 
@@ -777,9 +777,9 @@ namespace BelraTro
     {
       get
       {
-        if (apppErrorLogsDBR == null)
-          apppErrorLogsDBR = new GenericDB<AppErrorLog>();
-        return apppErrorLogsDBR;
+        if (appErrorLogsDBR == null)
+          appErrorLogsDBR = new GenericDB<AppErrorLog>();
+        return appErrorLogsDBR;
       }
     }
     public static GenericDB<AppVersion> AppVersionDB

@@ -62,7 +62,7 @@ namespace BelraTro
                                         result = "";
 
                                 if (outItem.m_vsFields[nPdx].sFieldType.CompareTo("double") == 0)
-                                        result = (double)0.0;
+                                        result = 0.0;
 
                                 if (outItem.m_vsFields[nPdx].sFieldType.CompareTo("int") == 0)
                                         result = 0;

@@ -186,11 +186,11 @@ namespace RenreRix.SqliteRadiusAc360X
             }
 
             string hour = int.Parse(tmpTime.ToString("hh")).ToString();
-            string meat = tmpTime.ToString("tt");
+            string sAMPMStr = tmpTime.ToString("tt");
             string sTime = hour;
             sTime += ":";
             sTime += tmpTime.ToString("mm");
-            sTime += meat;
+            sTime += sAMPMStr;
 
             return sTime;
         }
@@ -255,12 +255,12 @@ namespace RenreRix.SqliteRadiusAc360X
             DateTime tmpTime = DateTime.UtcNow;
 
             string hour = int.Parse(tmpTime.ToString("hh")).ToString();
-            string meat = tmpTime.ToString("tt");
+            string sAMPMStr = tmpTime.ToString("tt");
 
             string sTime = hour;
             sTime += ":";
             sTime += tmpTime.ToString("mm");
-            sTime += meat;
+            sTime += sAMPMStr;
 
             return sTime;
         }

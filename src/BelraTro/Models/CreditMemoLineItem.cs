@@ -33,7 +33,7 @@ namespace BelraTro.Models
             IsDeleted = 0;
             TimeModified = "";            
             CreditMemoNotes = "";
-            ITimeModified = (long)0;
+            ITimeModified = 0;
 
             AddField("CreditMemoId", "string");
             AddField("ProductId", "string");

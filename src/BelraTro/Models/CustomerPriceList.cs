@@ -23,7 +23,7 @@ namespace BelraTro.Models
             PriceListId = string.Empty;
             Identifier = string.Empty;
             TimeModified = string.Empty;            
-            ITimeModified = (long)0;
+            ITimeModified = 0;
             IsDeleted = 0;
             SyncPending = 0;
             Price = 0;
