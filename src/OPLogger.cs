@@ -88,6 +88,8 @@ namespace RenreRix
 
         private static void BacklogCheck(OPLoggerItem opFormatted, ERPContext db)
         {
+            opFormatted.sLoginUser = db?.LoginUser;
+            opFormatted.sDbConnection = db?.DbConnection;
             lock (_logList)
             {
                 _logList.Add(opFormatted);
@@ -104,7 +106,7 @@ namespace RenreRix
                             List<OPLoggerItem> backlog;
                             lock (_logList)
                             {
-                                backlog = new List<OPLoggerItem>(_logList);
+                                backlog = _logList.FindAll(item => item.sDbConnection == db.DbConnection);
                             }
                             foreach (OPLoggerItem item in backlog)
                             {
@@ -113,14 +115,14 @@ namespace RenreRix
                                 log.ID = Guid.NewGuid();
                                 log.Identifier = "API-" + item.sCurrentTime;
 
-                                log.Name = db.LoginUser;
+                                log.Name = item.sLoginUser;
                                 log.IsActive = true;
                                 log.CreatedAgent = (int)ERPContext.UpdateSource.WebAPI;
                                 log.TimeCreated = item.Updated;
-                                log.CreatedSource = db.LoginUser;
+                                log.CreatedSource = item.sLoginUser;
                                 log.ModifiedAgent = (int)ERPContext.UpdateSource.WebAPI;
                                 log.TimeModified = item.Updated;
-                                log.ModifiedSource = db.LoginUser;
+                                log.ModifiedSource = item.sLoginUser;
 
                                 log.Status = (int)BelraTro.Models.OrderProcessingLog.ProcessLogStatus.ProcessLogStatusError;
                                 log.EventCode = item.sLogTag;
@@ -129,12 +131,12 @@ namespace RenreRix
 
                                 db.Add(log);
                             }
+                            db.SaveChanges();
+
                             lock (_logList)
                             {
-                                _logList.RemoveRange(0, backlog.Count);
+                                _logList.RemoveAll(backlog.Contains);
                             }
-
-                            db.SaveChanges();
                         }
                         catch (Exception)
                         {
@@ -179,7 +181,7 @@ namespace RenreRix
 
             TimeSpan tickdiff = apptick - applicationStart;
 
-            sPrefix = tickdiff.Hours.ToString("D");
+            sPrefix = ((int)tickdiff.TotalHours).ToString("D");
             sPrefix += ":";
             sPrefix += tickdiff.Minutes.ToString("D");
             sPrefix += ":";
@@ -209,6 +211,8 @@ namespace RenreRix
         public string sTimeComponent { get; set; }
         public string sCurrentTime { get; set; }
         public string sLogTag { get; set; }
+        public string sLoginUser { get; set; }
+        public string sDbConnection { get; set; }
         public DateTime Updated { get; set; }
 
         public OPLoggerItem()

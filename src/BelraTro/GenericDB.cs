@@ -28,11 +28,16 @@ namespace BelraTro
 
                                 if (database != null)
                                 {
-                                        int newId = database.Insert(item);
+                                        try
+                                        {
+                                                int newId = database.Insert(item);
 
-                                        internalClose();
-
-                                        return newId;
+                                                return newId;
+                                        }
+                                        finally
+                                        {
+                                                internalClose();
+                                        }
                                 }
                         }
 
@@ -57,10 +62,15 @@ namespace BelraTro
 
                                 if (database != null)
                                 {
-                                        database.CreateTable<T>();
-                                        database.InsertAll(items);
-
-                                        internalClose();
+                                        try
+                                        {
+                                                database.CreateTable<T>();
+                                                database.InsertAll(items);
+                                        }
+                                        finally
+                                        {
+                                                internalClose();
+                                        }
                                 }
                         }
                 }

@@ -182,6 +182,7 @@ namespace BelraTro
       if (itemSiteDBR != null) ItemSiteDB.Close();
       if (allocationDBR != null) AllocationDB.Close();
       if (customerPriceListDBR != null) CustomerPriceListDB.Close();
+      if (clientDBR != null) ClientDB.Close();
       if (receivePaymentApplyToDBR != null) ReceivePaymentApplyToDB.Close();
       if (receivePaymentDBR != null) ReceivePaymentDB.Close();
       if (paymentMethodDBR != null) PaymentMethodDB.Close();
@@ -195,12 +196,15 @@ namespace BelraTro
       if (deliveryAcknowledgementDBR != null) DeliveryAcknowledgementDB.Close();
       if (deliveryAcknowledgementLinkDBR != null) DeliveryAcknowledgementLinkDB.Close();
       if (unitOfMeasureDBR != null) UnitOfMeasureDB.Close();
+      if (unitOfMeasureDefaultUnitDBR != null) UnitOfMeasureDefaultUnitDB.Close();
+      if (unitOfMeasureRelatedUnitDBR != null) UnitOfMeasureRelatedUnitDB.Close();
       if (priceLevelPerItemDBR != null) PriceLevelPerItemDB.Close();
       if (priceLevelDBR != null) PriceLevelDB.Close();
       if (itemDBR != null) ItemDB.Close();
       if (itemTypeDBR != null) ItemTypeDB.Close();
       if (productImagesDBR != null) ProductImageDB.Close();
       if (deliveryRouteDBR != null) RouteDB.Close();
+      if (clientOptionDBR != null) ClientOptionDB.Close();
       if (salesCallPriceListRestrictionDBR != null) SalesCallPriceListRestrictionDB.Close();
       if (customerSalesRepRelationDBR != null) SalesCallsDB.Close();
       if (creditMemoDBR != null) CreditMemoDB.Close();
@@ -232,6 +236,7 @@ namespace BelraTro
       if (emailSetupDBR != null) emailSetupDBR.Close();
       if (pricingModuleDBR != null) pricingModuleDBR.Close();
       if (appVersionDBR != null) appVersionDBR.Close();
+      if (appErrorLogsDBR != null) appErrorLogsDBR.Close();
     }
     #endregion
 

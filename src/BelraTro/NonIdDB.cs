@@ -98,11 +98,16 @@ namespace BelraTro
 
                                 if (database != null)
                                 {
-                                        newId = database.Insert(item);
+                                        try
+                                        {
+                                                newId = database.Insert(item);
 
-                                        internalClose();
-
-                                        return newId;
+                                                return newId;
+                                        }
+                                        finally
+                                        {
+                                                internalClose();
+                                        }
                                 }
                         }
 
@@ -122,11 +127,16 @@ namespace BelraTro
 
                                 if (database != null)
                                 {
-                                        newId = database.Update(item);
+                                        try
+                                        {
+                                                newId = database.Update(item);
 
-                                        internalClose();
-
-                                        return newId;
+                                                return newId;
+                                        }
+                                        finally
+                                        {
+                                                internalClose();
+                                        }
                                 }
                         }
 

@@ -332,7 +332,7 @@ namespace RenreRix.Controllers
                 OPLogger.LogError(identity, TAG, "InternalTakeCompletedYet - check if file is created yet - failed returning bad request");
             }
 
-            return Ok(HttpStatusCode.BadRequest);
+            return BadRequest();
 
         }
 
@@ -400,7 +400,7 @@ namespace RenreRix.Controllers
                 OPLogger.LogError(identity, TAG, "InternalTakeCompletedFileZip - get entire file zipped - failed returning bad request");
             }
 
-            return Ok(HttpStatusCode.BadRequest);
+            return BadRequest();
 
         }
 
@@ -418,7 +418,7 @@ namespace RenreRix.Controllers
 
             if (bNotStarted == true)
             {
-                return Ok("FILENAME_WAS_EMPTY");
+                return Ok(FILENAME_WAS_EMPTY);
             }
 
             ClaimsIdentity identity = this.User.Identity as ClaimsIdentity;
@@ -465,7 +465,7 @@ namespace RenreRix.Controllers
                 OPLogger.LogError(identity, TAG, "InternalTakeCompletedFile - get entire file - failed returning bad request");
             }
 
-            return Ok(HttpStatusCode.BadRequest);
+            return BadRequest();
 
         }
 

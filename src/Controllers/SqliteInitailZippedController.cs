@@ -64,7 +64,7 @@ namespace RenreRix.Controllers
                     OPLogger.LogError(identity, TAG, "GET api/GetSqliteInitailZipped - create the file - failed: {0}", e.Message);
                 }
 
-                return Ok(HttpStatusCode.InternalServerError);
+                return StatusCode((int)HttpStatusCode.InternalServerError);
 
             }
         }

@@ -51,6 +51,16 @@ namespace RenreRix.Tests
             Assert.ThrowsAny<SQLiteException>(() => restrictions.SaveManyItems(new List<SalesCallPriceListRestriction>
                 { new SalesCallPriceListRestriction { SalesCallId = "d", PriceListId = "d" }, new SalesCallPriceListRestriction { SalesCallId = "d", PriceListId = "e" } }, false));
 
+            // a failed single row, update or batch closes its connection
+            Assert.ThrowsAny<SQLiteException>(() => taxCodes.SaveItem(new TaxCode { ID = "f", Name = "a" }));
+            Assert.Null(taxCodes.database);
+            Assert.ThrowsAny<SQLiteException>(() => taxCodes.SaveManyItems(new List<TaxCode> { new TaxCode { ID = "g", Name = "a" } }));
+            Assert.Null(taxCodes.database);
+            Assert.ThrowsAny<SQLiteException>(() => restrictions.SaveItem(new SalesCallPriceListRestriction { SalesCallId = "f", PriceListId = "a" }));
+            Assert.Null(restrictions.database);
+            Assert.ThrowsAny<SQLiteException>(() => restrictions.UpdateItem(new SalesCallPriceListRestriction { SalesCallId = "b", PriceListId = "a" }));
+            Assert.Null(restrictions.database);
+
             // another connection can write at once, and none of the failed rows stand
             new GenericDB<TaxCode>(path).SaveItem(new TaxCode { ID = "e", Name = "e" });
             Assert.Equal(new[] { "a", "b", "e" }, new GenericDB<TaxCode>(path).GetItems().Select(t => t.Name).OrderBy(n => n));

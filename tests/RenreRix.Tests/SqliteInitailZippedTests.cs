@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using System.Net;
 using Microsoft.AspNetCore.Mvc.Testing;
 using SQLite;
 using Xunit;
@@ -88,7 +89,7 @@ namespace RenreRix.Tests
             string logged = @"SELECT count(*) FROM ""OrderProcessingLogs"" WHERE ""Notes"" LIKE '%InternalTakeCompletedFile - get entire file%'";
             long before = (long)Demodb.Scalar(logged);
 
-            Assert.Equal("400", await client.GetStringAsync("api/SqliteInitailZipped/CompletedRetrieve"));
+            Assert.Equal(HttpStatusCode.BadRequest, (await client.GetAsync("api/SqliteInitailZipped/CompletedRetrieve")).StatusCode);
             Assert.Equal(before + 1, (long)Demodb.Scalar(logged));
         }
     }
