@@ -39,6 +39,7 @@ namespace RenreRix.Models
             Inventory = data.Inventory ?? Inventory;
             ReorderLevel = data.ReorderLevel ?? ReorderLevel;
             ReorderQuantity = data.ReorderQuantity ?? ReorderQuantity;
+            ClientData = data.ClientData ?? ClientData;
             IsDeleted = data.IsDeleted ?? 0;            
             Identifier = data.Identifier;
 

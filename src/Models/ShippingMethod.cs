@@ -30,6 +30,8 @@ namespace RenreRix.Models
             }
             else
                 IsDeleted = false;
+            if (data.IsActive != null)
+                IsActive = data.IsActive.Value == 1;
         }
     }
 }

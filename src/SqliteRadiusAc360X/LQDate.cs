@@ -274,7 +274,7 @@ namespace RenreRix.SqliteRadiusAc360X
             {
                 sDateString = String.Format(
                     "{0:D2}/{1:D2}/{2:D4} @ {3:D}:{4:D2} AM",
-                    tempTime.Month, tempTime.Day, tempTime.Year, tempTime.Hour, 
+                    tempTime.Month, tempTime.Day, tempTime.Year, tempTime.Hour == 0 ? 12 : tempTime.Hour, 
                     tempTime.Minute);
             }
             else
@@ -395,7 +395,7 @@ namespace RenreRix.SqliteRadiusAc360X
             TimeSpan dateDiff = dtDate - dt2;
             double days = dateDiff.TotalDays;
 
-            return Convert.ToInt32(days);
+            return Convert.ToInt32(Math.Floor(days));
         }
 
         public static int GetTicksForDay(int nDays, DateTime dtDate)
@@ -509,7 +509,7 @@ namespace RenreRix.SqliteRadiusAc360X
         {
             DateTime ms_epoch =
                 new DateTime(1970, 1, 1, 0, 0, 0);
-            TimeSpan elapsedTime = TimeSpan.FromTicks(lSeconds);
+            TimeSpan elapsedTime = TimeSpan.FromSeconds(lSeconds);
             DateTime time = ms_epoch.Add(elapsedTime);
 
             string szDateComponent = String.Format(

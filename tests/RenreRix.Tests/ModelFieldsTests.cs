@@ -40,8 +40,16 @@ namespace RenreRix.Tests
         }
 
         [Fact]
-        public void DateHelpersCountSecondsAndTakeEqualDatesAsGreaterOrEqual()
+        public void DateHelpersCountSecondsAndWholeDaysShowTwelveAmAndTakeEqualDatesAsGreaterOrEqual()
         {
+            long afterMidnight = new DateTime(2026, 12, 11, 0, 30, 0).Ticks;
+            var evening = new DateTime(2026, 12, 11, 18, 0, 0);
+            Assert.Equal("12/11/2026 @ 12:30 AM", BelraTro.Helpers.LQDate.GetGeneralDateFromTicks(afterMidnight));
+            Assert.Equal("12/11/2026 @ 12:30 AM", RenreRix.SqliteRadiusAc360X.LQDate.GetGeneralDateFromTicks(afterMidnight));
+            Assert.Equal(20798, BelraTro.Helpers.LQDate.GetDaysFromDateEpoch(evening));
+            Assert.Equal(20798, RenreRix.SqliteRadiusAc360X.LQDate.GetDaysFromDateEpoch(evening));
+            Assert.Equal("2026-12-11T10:00:00", BelraTro.Helpers.LQDate.GetStringFromDateLongSecondsEpoch(1_796_983_200));
+            Assert.Equal("2026-12-11T10:00:00", RenreRix.SqliteRadiusAc360X.LQDate.GetStringFromDateLongSecondsEpoch(1_796_983_200));
             Assert.True(BelraTro.Helpers.LQDate.CompareDateTimes_A_greaterthan_equal_B("2026-12-11T10:00:00", "2026-12-11T10:00:00"));
             Assert.True(RenreRix.SqliteRadiusAc360X.LQDate.CompareDateTimes_A_greaterthan_equal_B("2026-12-11T10:00:00", "2026-12-11T10:00:00"));
             Assert.Equal(1_796_983_200, BelraTro.Helpers.LQDate.GetIntSecondsFromDateEpoch("2026-12-11T10:00:00"));

@@ -236,7 +236,7 @@ namespace BelraTro.Helpers
 
             if (timevCurrent.Hour < 12)
             {
-                szString = String.Format("{0:D2}/{1:D2}/{2:D4} @ {3:D}:{4:D2} AM", timevCurrent.Month, timevCurrent.Day, timevCurrent.Year, timevCurrent.Hour, timevCurrent.Minute);
+                szString = String.Format("{0:D2}/{1:D2}/{2:D4} @ {3:D}:{4:D2} AM", timevCurrent.Month, timevCurrent.Day, timevCurrent.Year, timevCurrent.Hour == 0 ? 12 : timevCurrent.Hour, timevCurrent.Minute);
             }
             else
             {
@@ -367,7 +367,7 @@ namespace BelraTro.Helpers
 
             double dbDays = tsDiff.TotalDays;
 
-            int nDays = Convert.ToInt32(dbDays);
+            int nDays = Convert.ToInt32(Math.Floor(dbDays));
             return nDays;
         }
 
@@ -476,7 +476,7 @@ namespace BelraTro.Helpers
         public static string GetStringFromDateLongSecondsEpoch(long lSeconds)
         {
             DateTime dtRef = new System.DateTime(1970, 1, 1, 0, 0, 0);
-            TimeSpan dtDiff = TimeSpan.FromTicks(lSeconds);
+            TimeSpan dtDiff = TimeSpan.FromSeconds(lSeconds);
 
             DateTime dtResult = dtRef.Add(dtDiff);
 

@@ -353,11 +353,15 @@ namespace BelraTro.Models
             SubmittedQuantity = anItem.SubmittedQuantity;
             SubmittedPrice = anItem.SubmittedPrice;
             TxnDate = anItem.TxnDate;
+            lTxnDate = anItem.lTxnDate;
             Identifier = anItem.Identifier;
              SyncPending = anItem.SyncPending;
             TimeModified = anItem.TimeModified;
              ITimeModified = anItem.ITimeModified;
             IsDeleted = anItem.IsDeleted;
+            PickedQuantity = anItem.PickedQuantity;
+            BackOrderQty = anItem.BackOrderQty;
+            BackQtyResposeNote = anItem.BackQtyResposeNote;
             Total = anItem.Total;
         }
 
@@ -377,10 +381,15 @@ namespace BelraTro.Models
             anItem.SubmittedQuantity = SubmittedQuantity;
             anItem.SubmittedPrice = SubmittedPrice;
             anItem.TxnDate = TxnDate;
+            anItem.lTxnDate = lTxnDate;
             anItem.Identifier = Identifier;
             anItem.SyncPending = SyncPending;
             anItem.TimeModified = TimeModified;
+            anItem.ITimeModified = ITimeModified;
             anItem.IsDeleted = IsDeleted;
+            anItem.PickedQuantity = PickedQuantity;
+            anItem.BackOrderQty = BackOrderQty;
+            anItem.BackQtyResposeNote = BackQtyResposeNote;
             anItem.Total = Total;
         }
     }
